@@ -1,0 +1,7 @@
+// The game's state that DropLine reads; all false at start.
+public static class Constants
+{
+    public static bool isGamePause;
+    public static bool isGameOver;
+    public static bool isParkingComplete;
+}
