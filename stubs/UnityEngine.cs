@@ -102,10 +102,6 @@ public class Rigidbody2D : Component
     public bool isKinematic;
 }
 
-public class Collision
-{
-}
-
 public class Collision2D
 {
 }
