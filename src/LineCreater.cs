@@ -39,7 +39,7 @@ public class LineCreater : MonoBehaviour
         {
             if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
-                if (EventSystem.current.tag != "romove" || EventSystem.current.tag!="pause")
+                if (EventSystem.current.tag != "romove" && EventSystem.current.tag!="pause")
                 {
                     GameObject newLine = Instantiate(linePrefabe);
                     // counter is static, so names stay unique across every LineCreater in the
