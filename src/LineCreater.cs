@@ -29,8 +29,7 @@ public class LineCreater : MonoBehaviour
     {
 
      
-        EventSystem EventSystemObj = EventSystem.current;
-        if (EventSystemObj.currentSelectedGameObject != null)
+        if (EventSystem.current.currentSelectedGameObject != null)
         {
             //check if the UI element selected
             return;
