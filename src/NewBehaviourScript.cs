@@ -4,8 +4,8 @@ public class NewBehaviourScript : MonoBehaviour {
 
     private void OnCollisionEnter2D(Collision2D hitObject)
     {
-        // The string must match abc; renaming that method silently breaks this.
-        Invoke("abc", 0.5f);
+        // The string must match MakeDynamic; renaming that method silently breaks this.
+        Invoke("MakeDynamic", 0.5f);
     }
 
     // Use this for initialization
@@ -13,7 +13,7 @@ public class NewBehaviourScript : MonoBehaviour {
 		
 	}
 	
-	void abc () {
+	void MakeDynamic () {
         GetComponent<Rigidbody2D>().isKinematic = false;
     }
 }
