@@ -65,8 +65,8 @@ public class LineCreater : MonoBehaviour
         {
             // Input.mousePosition stands in for the touch position; z is discarded by the Vector2
             // conversion.
-            Vector2 mousePostion = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            ActiveLine.UpdateLine(mousePostion);
+            Vector2 mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            ActiveLine.UpdateLine(mousePosition);
         }
 
     }
